@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 
 public static class Program
 {
@@ -8,9 +9,9 @@ public static class Program
         string Arguments = string.Empty;
         foreach (string Arg in Args)
         {
-            // Only spaces trigger quoting; embedded quotes are passed as-is.
-            if (Arg.Contains(" "))
-                Arguments += "\"" + Arg + "\" ";
+            // An argument holding a space, tab or quote goes in quotes, escaped to read back whole.
+            if (Arg.IndexOfAny(new char[] { ' ', '\t', '"' }) >= 0)
+                Arguments += "\"" + Regex.Replace(Arg, @"(\\*)(?=""|\z)", "$1$1").Replace("\"", "\\\"") + "\" ";
             else
                 Arguments += Arg + " ";
         }

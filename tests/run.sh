@@ -24,6 +24,10 @@ Check "$Out
 one
 two words
 three" one "two words" three
+Check "$Out
+say \"hi\"
+C:\\my dir\\
+a	b" 'say "hi"' 'C:\my dir\' 'a	b'
 Check "$Out"
 echo "$Passed passed, $Failed failed"
 [ $Failed -eq 0 ]
